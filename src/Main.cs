@@ -544,6 +544,7 @@ namespace MiriTix
                 lnkUser.ToolTipText = lnkUser.Text;
 
                 // Settings
+                m_bIsUser = true;
                 if (m_regHelper.Open(Registry.CurrentUser, "Settings"))
                 {
                     try
@@ -1683,7 +1684,9 @@ namespace MiriTix
             if (m_fSplash == null)
             {
                 m_fSplash = new Splash();
-                Application.Run(m_fSplash);
+                // Aborting this thread ends the loop but leaves the window; it is destroyed here.
+                try { Application.Run(m_fSplash); }
+                finally { m_fSplash.Dispose(); }
             }
         }
 
