@@ -1,13 +1,14 @@
 #!/usr/bin/env bash
 # Builds MiriTix and its stand-ins, starts the portal stand-in, then either starts MiriTix
-# (./run.sh start) or runs the tests (./run.sh test). Installs the Debian packages it lacks.
+# (./run.sh start) or runs the tests (./run.sh test). Installs the Debian packages it lacks
+# (xdotool answers the dialogs of the MiriTix processes that tests start).
 # PORTAL_VERSION sets the version the portal stand-in reports (default 1.0.0.0).
 set -euo pipefail
 cd "$(dirname "$0")"
 ROOT=$PWD
 
 need=()
-for p in mono-devel libmono-system-windows-forms4.0-cil libmono-webbrowser4.0-cil xvfb xauth openssl; do
+for p in mono-devel libmono-system-windows-forms4.0-cil libmono-webbrowser4.0-cil xvfb xauth openssl xdotool; do
   dpkg -s "$p" >/dev/null 2>&1 || need+=("$p")
 done
 if [ ${#need[@]} -gt 0 ]; then
@@ -15,7 +16,7 @@ if [ ${#need[@]} -gt 0 ]; then
   DEBIAN_FRONTEND=noninteractive apt-get install -y -qq "${need[@]}" >/dev/null
 fi
 
-for proj in src/MiriTix.csproj stubs/engine/mono-webkit.csproj stubs/portal/setup/setup.csproj; do
+for proj in src/MiriTix.csproj stubs/engine/mono-webkit.csproj stubs/portal/setup/setup.csproj tests/MiriTix.Tests/MiriTix.Tests.csproj; do
   dotnet build -nologo -v q "$proj"
 done
 
@@ -34,6 +35,8 @@ X=()
 
 case "${1:-start}" in
   start) "${X[@]}" mono src/bin/Debug/net48/MiriTix.exe ;;
-  test) "${X[@]}" dotnet test tests/MiriTix.Tests/MiriTix.Tests.csproj ;;
+  # A scratch HOME gives the tests an empty registry (~/.mono/registry); PORTAL_PYTHON lets them
+  # start more portal stand-ins when HOME no longer finds a per-user python3.
+  test) PORTAL_PYTHON=$(python3 -c 'import sys; print(sys.executable)') HOME=$(mktemp -d) "${X[@]}" dotnet test --no-build tests/MiriTix.Tests/MiriTix.Tests.csproj ;;
   *) echo "usage: $0 [start|test]" >&2; exit 2 ;;
 esac

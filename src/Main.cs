@@ -232,8 +232,10 @@ namespace MiriTix
             SetSplashStatus("Initializing browser");
             InitNavigation();
 
-            // Loading finished
+            // Loading finished. The splash ends before the window is shown: under Mono a second UI
+            // thread can take the X events that showing the window waits for.
             m_bIsLoading = false;
+            KillSplash();
         }
 
         private void InitNavigation()
@@ -1675,8 +1677,9 @@ namespace MiriTix
 
         private void KillSplash()
         {
-            // Kill the thread.
+            // Kill the thread and wait until its window is gone.
             m_tSplash.Abort();
+            m_tSplash.Join();
         }
 
         private void ShowSplash()

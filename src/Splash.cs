@@ -15,6 +15,22 @@ namespace MiriTix
             lblProduct.Text = Application.ProductName;
         }
 
+        /// <summary>
+        /// Main shows and hides the splash from its own thread; Mono deadlocks when a window is
+        /// shown or hidden from another thread, so it is done on the splash's thread.
+        /// </summary>
+        protected override void SetVisibleCore(bool bValue)
+        {
+            if (this.InvokeRequired)
+            {
+                this.Invoke(new Action<bool>(SetVisibleCore), bValue);
+            }
+            else
+            {
+                base.SetVisibleCore(bValue);
+            }
+        }
+
         public void SetStatus(string sMessage)
         {
             if (this.InvokeRequired)

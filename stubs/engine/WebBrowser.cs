@@ -30,6 +30,7 @@ namespace Mono.WebKit
         private List<string> m_sHistory = new List<string>();
         private int m_nHistory = -1;
         private int m_nLoad;
+        private bool m_bEnabled = true;
 
         internal static System.Exception N() { return new NotSupportedException(); }
 
@@ -149,7 +150,10 @@ namespace Mono.WebKit
         private void Render(Document dDocument)
         {
             m_pView.SuspendLayout();
-            m_pView.Controls.Clear();
+            while (m_pView.Controls.Count > 0)
+            {
+                m_pView.Controls[0].Dispose();   // Mono's finalizers of undisposed controls crash
+            }
             Label lblTitle = new Label { AutoSize = true, UseMnemonic = false, Text = dDocument.m_sTitle, Font = new Font(m_pView.Font.FontFamily, 14, FontStyle.Bold) };
             m_pView.Controls.Add(lblTitle);
 
@@ -314,7 +318,19 @@ namespace Mono.WebKit
             if (m_nHistory >= 0) Open(m_sHistory[m_nHistory], null, false);
         }
 
-        public void Reload(ReloadOption option) { Reload(); }
+        /// <summary>
+        /// Mono's Control calls Refresh, and so this, whenever it is enabled or disabled (as a modal
+        /// dialog does to its owner); only a Refresh without such a change reloads the page.
+        /// </summary>
+        public void Reload(ReloadOption option)
+        {
+            if (m_cHost.Enabled != m_bEnabled)
+            {
+                m_bEnabled = m_cHost.Enabled;
+                return;
+            }
+            Reload();
+        }
         public void Stop() { m_nLoad++; }
 
         int INavigation.HistoryCount { get => throw N(); }

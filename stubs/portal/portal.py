@@ -218,6 +218,7 @@ class Handler(BaseHTTPRequestHandler):
     def store(self, host, path):
         self.reply(200, page(host, "<p>%s%s</p>" % (html.escape(host), html.escape(path)),
             link("http://%s/specials" % host, "Specials"),
+            link("http://%s/gifts" % host, "Gift cards", "_blank"),
             link("http://www.elsewhere.example/", "Partner site", "_blank"),
             link("https://%s/checkout" % host, "Secure checkout")))
 
