@@ -5,7 +5,8 @@ namespace MiriTix
 {
     /// <summary>
     /// The window shown while Main loads. It runs on its own thread, so the status is marshalled
-    /// to that thread.
+    /// to that thread. Its handle is made in the constructor, on that thread, before Main can
+    /// reach the form: a control without a handle reports InvokeRequired false on any thread.
     /// </summary>
     public partial class Splash : Form
     {
@@ -13,6 +14,7 @@ namespace MiriTix
         {
             InitializeComponent();
             lblProduct.Text = Application.ProductName;
+            CreateHandle();
         }
 
         /// <summary>

@@ -170,5 +170,21 @@ namespace MiriTix.Tests
             Assert.Equal("Normal", reg.GetValue("State", "Normal"));
             reg.Close();
         }
+
+        [Fact]
+        public void Splash_SetsTheStatusOnItsOwnThreadEvenBeforeItsLoopRuns()
+        {
+            Sta(() =>
+            {
+                using (Splash f = new Splash())
+                {
+                    System.Threading.Thread t = new System.Threading.Thread(() => f.SetStatus("Loading stores"));
+                    t.Start();
+                    t.Join();
+                    Assert.Equal("", Get<Label>(f, "lblStatus").Text);
+                    Wait(() => Get<Label>(f, "lblStatus").Text == "Loading stores");
+                }
+            });
+        }
     }
 }
