@@ -29,6 +29,7 @@ namespace MiriTix
         // Loader Methods
         private static Splash m_fSplash;
         private Thread m_tSplash;
+        private bool m_bSplashEnded;
 
         // Lead Methods
         private User objUser = new User();
@@ -1677,20 +1678,30 @@ namespace MiriTix
 
         private void KillSplash()
         {
-            // Kill the thread and wait until its window is gone.
-            m_tSplash.Abort();
+            // Close the splash on its own thread, which ends its loop, and wait until its window is
+            // gone. A splash thread that has not made its form yet makes none.
+            lock (m_tSplash)
+            {
+                m_bSplashEnded = true;
+                if (m_fSplash != null && m_tSplash.IsAlive)
+                {
+                    m_fSplash.BeginInvoke(new MethodInvoker(CloseSplash));
+                }
+            }
             m_tSplash.Join();
         }
 
         private void ShowSplash()
         {
-            if (m_fSplash == null)
+            lock (m_tSplash)
             {
+                if (m_fSplash != null || m_bSplashEnded)
+                {
+                    return;
+                }
                 m_fSplash = new Splash();
-                // Aborting this thread ends the loop but leaves the window; it is destroyed here.
-                try { Application.Run(m_fSplash); }
-                finally { m_fSplash.Dispose(); }
             }
+            Application.Run(m_fSplash);
         }
 
         public static void SetSplash(bool bShow)

@@ -80,8 +80,7 @@ namespace MiriTix.Tests
             using (Process p = Launch(sProxy, "Update\\?"))
             {
                 Assert.True(p.WaitForExit(30000));
-                Wait(() => File.Exists(sLog));
-                Assert.Contains("MiriTixSetup.exe", File.ReadAllText(sLog));
+                Wait(() => File.Exists(sLog) && File.ReadAllText(sLog).Contains("MiriTixSetup.exe"));
                 portal.Kill();
             }
         }

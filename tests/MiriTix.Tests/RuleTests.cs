@@ -186,5 +186,21 @@ namespace MiriTix.Tests
                 }
             });
         }
+
+        [Fact]
+        public void KillSplash_EndsTheSplashThreadWithoutAbortingIt_BeforeOrAfterItsFormExists()
+        {
+            foreach (bool bFormMade in new[] { false, true })
+            {
+                // Only the splash members of Main are used; its constructor would load the portal.
+                Main m = (Main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Main));
+                GC.SuppressFinalize(m);
+                typeof(Main).GetField("m_fSplash", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+                Call(m, "DoSplash");
+                if (bFormMade) Wait(() => Get<Splash>(m, "m_fSplash") != null && Get<Splash>(m, "m_fSplash").Visible);
+                Assert.True(System.Threading.Tasks.Task.Run(() => Call(m, "KillSplash")).Wait(10000));
+                Assert.Equal(System.Threading.ThreadState.Stopped, Get<System.Threading.Thread>(m, "m_tSplash").ThreadState & ~System.Threading.ThreadState.Background);
+            }
+        }
     }
 }
