@@ -188,7 +188,7 @@ namespace MiriTix.Tests
         }
 
         [Fact]
-        public void KillSplash_EndsTheSplashThreadWithoutAbortingIt_BeforeOrAfterItsFormExists()
+        public async System.Threading.Tasks.Task KillSplash_EndsTheSplashThreadWithoutAbortingIt_BeforeOrAfterItsFormExists()
         {
             foreach (bool bFormMade in new[] { false, true })
             {
@@ -198,7 +198,8 @@ namespace MiriTix.Tests
                 typeof(Main).GetField("m_fSplash", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
                 Call(m, "DoSplash");
                 if (bFormMade) Wait(() => Get<Splash>(m, "m_fSplash") != null && Get<Splash>(m, "m_fSplash").Visible);
-                Assert.True(System.Threading.Tasks.Task.Run(() => Call(m, "KillSplash")).Wait(10000));
+                System.Threading.Tasks.Task tKill = System.Threading.Tasks.Task.Run(() => Call(m, "KillSplash"));
+                Assert.Same(tKill, await System.Threading.Tasks.Task.WhenAny(tKill, System.Threading.Tasks.Task.Delay(10000)));
                 Assert.Equal(System.Threading.ThreadState.Stopped, Get<System.Threading.Thread>(m, "m_tSplash").ThreadState & ~System.Threading.ThreadState.Background);
             }
         }
