@@ -1374,6 +1374,7 @@ namespace MiriTix
                 ctlBrowser.Navigate(objCoupons.dSponsor.Link);
                 UpdateNavigator(objCoupons.dSponsor);
             }
+            objCoupons.Dispose();
         }
 
         /// <summary>
@@ -1393,6 +1394,7 @@ namespace MiriTix
                 ctlBrowser.Navigate(objCoupons.dSponsor.Link);
                 UpdateNavigator(objCoupons.dSponsor);
             }
+            objCoupons.Dispose();
         }
 
         private void NavigateToSponsor(long nID)
@@ -1599,6 +1601,14 @@ namespace MiriTix
             m_nShoppingSel = -1;
             m_nTravelSel = -1;
             m_nOfferSel = -1;
+
+            // Reseed the current selection from the new tab, as the constructor does.
+            m_nCategorySel = tabMain.SelectedIndex + 1;
+            ToolStripComboBox ddlSub = (m_nCategorySel == 2) ? ddlTravel : (m_nCategorySel == 3) ? ddlOffers : ddlShopping;
+            if (ddlSub.ComboBox.SelectedIndex >= 0)
+            {
+                m_nSubCategorySel = Convert.ToInt64(ddlSub.ComboBox.SelectedValue);
+            }
         }
 
         private bool IsUserLoggedIn()
@@ -1706,6 +1716,12 @@ namespace MiriTix
 
         public static void SetSplash(bool bShow)
         {
+            // The splash thread may not have created its form yet; the form marshals the rest.
+            if (m_fSplash == null)
+            {
+                return;
+            }
+
             if (bShow)
             {
                 m_fSplash.Show();
@@ -1770,7 +1786,10 @@ namespace MiriTix
                         crBack = Color.DarkBlue;
                     }
 
-                    e.Graphics.FillRectangle(new SolidBrush(crBack), e.Bounds);
+                    using (SolidBrush brBack = new SolidBrush(crBack))
+                    {
+                        e.Graphics.FillRectangle(brBack, e.Bounds);
+                    }
                 }
 
                 // Title cell: the star image is drawn at the row origin and the text is offset by
@@ -1779,9 +1798,12 @@ namespace MiriTix
                 {
                     // Link
                     e.Graphics.DrawImage(e.Item.ImageList.Images[e.Item.ImageIndex], e.Item.Bounds.Location);
-                    e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, new SolidBrush(crText),
-                        (int)(e.Item.Bounds.Location.X + e.Item.ImageList.Images[e.Item.ImageIndex].Width),
-                        e.Item.Bounds.Location.Y);
+                    using (SolidBrush brText = new SolidBrush(crText))
+                    {
+                        e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, brText,
+                            (int)(e.Item.Bounds.Location.X + e.Item.ImageList.Images[e.Item.ImageIndex].Width),
+                            e.Item.Bounds.Location.Y);
+                    }
                 }
                 else if ((e.Item.SubItems.Count > 1) && (e.Item.Tag != null)
                     && IsSponsorCoupons(((DataLoader.Sponsor)e.Item.Tag).ID, m_nSubCategorySel))
@@ -1790,9 +1812,12 @@ namespace MiriTix
                     e.Graphics.DrawImage(MiriTix.Properties.Resources.Coupon, e.SubItem.Bounds.Location);
                     // The coupon icon follows IsSponsorCoupons for the current subcategory, so the
                     // same row can gain or lose the icon when the dropdown changes.
-                    e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, new SolidBrush(crText),
-                        (int)(e.SubItem.Bounds.Location.X + MiriTix.Properties.Resources.Coupon.Width),
-                        e.SubItem.Bounds.Location.Y);
+                    using (SolidBrush brText = new SolidBrush(crText))
+                    {
+                        e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, brText,
+                            (int)(e.SubItem.Bounds.Location.X + MiriTix.Properties.Resources.Coupon.Width),
+                            e.SubItem.Bounds.Location.Y);
+                    }
                 }
             }
         }

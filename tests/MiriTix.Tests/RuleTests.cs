@@ -188,7 +188,7 @@ namespace MiriTix.Tests
         }
 
         [Fact]
-        public async System.Threading.Tasks.Task KillSplash_EndsTheSplashThreadWithoutAbortingIt_BeforeOrAfterItsFormExists()
+        public async System.Threading.Tasks.Task Splash_HidesShowsAndEndsWithoutAbortingItsThread_BeforeOrAfterItsFormExists()
         {
             foreach (bool bFormMade in new[] { false, true })
             {
@@ -196,8 +196,15 @@ namespace MiriTix.Tests
                 Main m = (Main)System.Runtime.Serialization.FormatterServices.GetUninitializedObject(typeof(Main));
                 GC.SuppressFinalize(m);
                 typeof(Main).GetField("m_fSplash", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).SetValue(null, null);
+                Main.SetSplash(false);   // as the update question does, here before the form exists
                 Call(m, "DoSplash");
-                if (bFormMade) Wait(() => Get<Splash>(m, "m_fSplash") != null && Get<Splash>(m, "m_fSplash").Visible);
+                if (bFormMade)
+                {
+                    Wait(() => Get<Splash>(m, "m_fSplash") != null && Get<Splash>(m, "m_fSplash").Visible);
+                    Main.SetSplash(false);
+                    Assert.False(Get<Splash>(m, "m_fSplash").Visible);
+                    Main.SetSplash(true);
+                }
                 System.Threading.Tasks.Task tKill = System.Threading.Tasks.Task.Run(() => Call(m, "KillSplash"));
                 Assert.Same(tKill, await System.Threading.Tasks.Task.WhenAny(tKill, System.Threading.Tasks.Task.Delay(10000)));
                 Assert.Equal(System.Threading.ThreadState.Stopped, Get<System.Threading.Thread>(m, "m_tSplash").ThreadState & ~System.Threading.ThreadState.Background);
