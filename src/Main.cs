@@ -405,11 +405,11 @@ namespace MiriTix
                 if (nCount > 0)
                 {
                     // Count Sponsors
-                    int nCoupons = 0, i = 0;
+                    int nSponsors = 0, i = 0;
                     // A comma-delimited set of sponsor IDs already taken. The leading and trailing
                     // commas keep IDs from matching inside longer ones: ",5,12," contains ",12,"
                     // but not ",2,".
-                    string sCouponIDs = ",";
+                    string sSponsorIDs = ",";
 
                     foreach (DataLoader.Sponsor _spon in m_dSponsors)
                     {
@@ -420,7 +420,7 @@ namespace MiriTix
                             {
                                 continue;
                             }
-                            else if (sCouponIDs.IndexOf("," + _spon.ID + ",") != -1)
+                            else if (sSponsorIDs.IndexOf("," + _spon.ID + ",") != -1)
                             {
                                 continue;
                             }
@@ -432,15 +432,15 @@ namespace MiriTix
                         // is left with empty slots or is overrun.
                         if ((_spon.CategoryID == nCategory) && (_spon.IsCoupon == false))
                         {
-                            nCoupons++;
-                            sCouponIDs += _spon.ID + ",";
+                            nSponsors++;
+                            sSponsorIDs += _spon.ID + ",";
                         }
                     }
 
-                    ListViewItem[] dSponsors = new ListViewItem[nCoupons];
+                    ListViewItem[] dSponsors = new ListViewItem[nSponsors];
                     // The set is reset so the second pass repeats the first pass's skip decisions
-                    // and i stays below nCoupons.
-                    sCouponIDs = ",";
+                    // and i stays below nSponsors.
+                    sSponsorIDs = ",";
                     foreach (DataLoader.Sponsor _spon in m_dSponsors)
                     {
                         // Ignore subcategory
@@ -450,7 +450,7 @@ namespace MiriTix
                             {
                                 continue;
                             }
-                            else if (sCouponIDs.IndexOf("," + _spon.ID + ",") != -1)
+                            else if (sSponsorIDs.IndexOf("," + _spon.ID + ",") != -1)
                             {
                                 continue;
                             }
@@ -474,25 +474,25 @@ namespace MiriTix
                             objItem.UseItemStyleForSubItems = false;
 
                             // Coupon column
-                            ListViewItem.ListViewSubItem lvsDesc = new ListViewItem.ListViewSubItem();
+                            ListViewItem.ListViewSubItem lvsCoupon = new ListViewItem.ListViewSubItem();
                             if (bCoupon)
                             {
                                 // Marks the coupon cell. The drawing code rechecks
                                 // IsSponsorCoupons rather than reading this name.
-                                lvsDesc.Name = "c";
+                                lvsCoupon.Name = "c";
                             }
                             else
                             {
-                                lvsDesc.Text = "";
+                                lvsCoupon.Text = "";
                             }
-                            objItem.SubItems.Add(lvsDesc);
+                            objItem.SubItems.Add(lvsCoupon);
 
                             objItem.Tag = _spon;
 
                             dSponsors[i] = objItem;
                             i++;
 
-                            sCouponIDs += _spon.ID + ",";
+                            sSponsorIDs += _spon.ID + ",";
                         }
                     }
 
