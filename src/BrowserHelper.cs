@@ -49,13 +49,13 @@ namespace MiriTix
             controls = m_hDocument.All;
             if (controls != null)
             {
-                control = FindControlByID(sFieldName, m_hDocument.All);
+                control = FindControlByID(sFieldName, controls);
                 if (control == null)
                 {
-                    control = FindControlByName(sFieldName, m_hDocument.All);
+                    control = FindControlByName(sFieldName, controls);
                     if (control == null)
                     {
-                        control = FindControlByTag(sFieldName, m_hDocument.All);
+                        control = FindControlByTag(sFieldName, controls);
                     }
                 }
             }

@@ -191,9 +191,9 @@ namespace MiriTix
 
                     // These must run after LoadCategories has bound the data sources, because
                     // DropDownSelect matches against ValueMember.
-                    DropDownSelect(ref ddlShopping, Convert.ToInt64(m_regHelper.GetValue("ShoppingCategory", 0)));
-                    DropDownSelect(ref ddlTravel, Convert.ToInt64(m_regHelper.GetValue("TravelCategory", 0)));
-                    DropDownSelect(ref ddlOffers, Convert.ToInt64(m_regHelper.GetValue("OfferCategory", 0)));
+                    DropDownSelect(ddlShopping, Convert.ToInt64(m_regHelper.GetValue("ShoppingCategory", 0)));
+                    DropDownSelect(ddlTravel, Convert.ToInt64(m_regHelper.GetValue("TravelCategory", 0)));
+                    DropDownSelect(ddlOffers, Convert.ToInt64(m_regHelper.GetValue("OfferCategory", 0)));
                 }
                 catch (System.Exception) { }
                 finally { m_regHelper.Close(); }
@@ -468,7 +468,7 @@ namespace MiriTix
                             // lands on index 0 of imgListView (bronze, silver, gold, green).
                             // List_DrawSubItem indexes the image list with this value directly, so
                             // it must stay within 0 to 3.
-                            objItem.ImageIndex = (int)(_spon.Type) - 1;    // (int)SponsorType
+                            objItem.ImageIndex = (int)_spon.Type - 1;
                             objItem.Text = _spon.Title;
                             objItem.Font = new Font(objItem.Font, FontStyle.Bold);
                             objItem.UseItemStyleForSubItems = false;
@@ -612,7 +612,7 @@ namespace MiriTix
         /// (SelectedIndex becomes -1), falls back to "All" at index 0. For example, a saved 42 that
         /// the server no longer sends shows "All".
         /// </summary>
-        private void DropDownSelect(ref ToolStripComboBox ddl, long nID)
+        private void DropDownSelect(ToolStripComboBox ddl, long nID)
         {
             if ((ddl != null) && (ddl.Items.Count > 0))
             {
@@ -753,7 +753,7 @@ namespace MiriTix
         {
             e.Cancel = true;
 
-            string sURL = ctlBrowser.StatusText.ToString();
+            string sURL = ctlBrowser.StatusText;
             if (!string.IsNullOrEmpty(sURL))
             {
                 try
@@ -782,7 +782,7 @@ namespace MiriTix
         /// </summary>
         private void ctlBrowser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
         {
-            String sURL = ctlBrowser.StatusText.ToString();
+            String sURL = ctlBrowser.StatusText;
             String sQueryID = "sid=";
 
             if (!string.IsNullOrEmpty(sURL)
@@ -1330,7 +1330,7 @@ namespace MiriTix
             string sID = "0";
             if (!string.IsNullOrEmpty(m_uInfo.User))
             {
-                sID = (m_uInfo.ID).ToString();
+                sID = m_uInfo.ID.ToString();
             }
             ctlBrowser.Navigate("http://www." + m_sDomain + "/search?" + sID);
         }
@@ -1368,8 +1368,7 @@ namespace MiriTix
             objCoupons.dCategories = m_dCategories;
             objCoupons.dSponsors = m_dSponsors;
 
-            DialogResult objResult = objCoupons.ShowDialog();
-            if (objResult == DialogResult.OK)
+            if (objCoupons.ShowDialog() == DialogResult.OK)
             {
                 ctlBrowser.Navigate(objCoupons.dSponsor.Link);
                 UpdateNavigator(objCoupons.dSponsor);
@@ -1388,8 +1387,7 @@ namespace MiriTix
             objCoupons.dSponsors = m_dSponsors;
             objCoupons.dSponsor = (DataLoader.Sponsor)lblTitle.Tag;
 
-            DialogResult objResult = objCoupons.ShowDialog();
-            if (objResult == DialogResult.OK)
+            if (objCoupons.ShowDialog() == DialogResult.OK)
             {
                 ctlBrowser.Navigate(objCoupons.dSponsor.Link);
                 UpdateNavigator(objCoupons.dSponsor);
@@ -1801,7 +1799,7 @@ namespace MiriTix
                     using (SolidBrush brText = new SolidBrush(crText))
                     {
                         e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, brText,
-                            (int)(e.Item.Bounds.Location.X + e.Item.ImageList.Images[e.Item.ImageIndex].Width),
+                            e.Item.Bounds.Location.X + e.Item.ImageList.Images[e.Item.ImageIndex].Width,
                             e.Item.Bounds.Location.Y);
                     }
                 }
@@ -1815,7 +1813,7 @@ namespace MiriTix
                     using (SolidBrush brText = new SolidBrush(crText))
                     {
                         e.Graphics.DrawString(e.SubItem.Text, e.SubItem.Font, brText,
-                            (int)(e.SubItem.Bounds.Location.X + MiriTix.Properties.Resources.Coupon.Width),
+                            e.SubItem.Bounds.Location.X + MiriTix.Properties.Resources.Coupon.Width,
                             e.SubItem.Bounds.Location.Y);
                     }
                 }
