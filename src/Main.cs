@@ -202,25 +202,25 @@ namespace MiriTix
             // Update SubCategory Selection
             switch (tabMain.SelectedIndex)
             {
-                // Tab index maps to category number: tab 0 is 1, tab 1 is 2, tab 2 is 3, matching
-                // the numbers in LoadSponsors. This seeds the current selection so the coupon
+                // Tab index maps to category type: tab 0 is Shopping, tab 1 Travel, tab 2 Offer,
+                // matching LoadSponsors. This seeds the current selection so the coupon
                 // icons drawn for the visible tab use its subcategory.
                 case 1:
-                    m_nCategorySel = 2;
+                    m_nCategorySel = (long)DataLoader.CategoryType.Travel;
                     if (ddlTravel.ComboBox.SelectedIndex >= 0)
                     {
                         m_nSubCategorySel = Convert.ToInt64(ddlTravel.ComboBox.SelectedValue);
                     }
                     break;
                 case 2:
-                    m_nCategorySel = 3;
+                    m_nCategorySel = (long)DataLoader.CategoryType.Offer;
                     if (ddlOffers.ComboBox.SelectedIndex >= 0)
                     {
                         m_nSubCategorySel = Convert.ToInt64(ddlOffers.ComboBox.SelectedValue);
                     }
                     break;
                 default:
-                    m_nCategorySel = 1;
+                    m_nCategorySel = (long)DataLoader.CategoryType.Shopping;
 
                     if (ddlShopping.ComboBox.SelectedIndex >= 0)
                     {
@@ -362,19 +362,19 @@ namespace MiriTix
                 case DataLoader.CategoryType.Shopping:
                     crtSub = (DataLoader.ListItem)ddlShopping.SelectedItem;
                     list = lstShopping;
-                    nCategory = 1;
+                    nCategory = (long)DataLoader.CategoryType.Shopping;
                     ResetShoppingView();
                     break;
                 case DataLoader.CategoryType.Travel:
                     crtSub = (DataLoader.ListItem)ddlTravel.SelectedItem;
                     list = lstTravel;
-                    nCategory = 2;
+                    nCategory = (long)DataLoader.CategoryType.Travel;
                     ResetTravelView();
                     break;
                 case DataLoader.CategoryType.Offer:
                     crtSub = (DataLoader.ListItem)ddlOffers.SelectedItem;
                     list = lstOffers;
-                    nCategory = 3;
+                    nCategory = (long)DataLoader.CategoryType.Offer;
                     ResetOfferView();
                     break;
             }
@@ -1602,7 +1602,8 @@ namespace MiriTix
 
             // Reseed the current selection from the new tab, as the constructor does.
             m_nCategorySel = tabMain.SelectedIndex + 1;
-            ToolStripComboBox ddlSub = (m_nCategorySel == 2) ? ddlTravel : (m_nCategorySel == 3) ? ddlOffers : ddlShopping;
+            ToolStripComboBox ddlSub = (m_nCategorySel == (long)DataLoader.CategoryType.Travel) ? ddlTravel
+                : (m_nCategorySel == (long)DataLoader.CategoryType.Offer) ? ddlOffers : ddlShopping;
             if (ddlSub.ComboBox.SelectedIndex >= 0)
             {
                 m_nSubCategorySel = Convert.ToInt64(ddlSub.ComboBox.SelectedValue);
