@@ -1259,7 +1259,7 @@ namespace MiriTix
             this.btnToggle.Name = "btnToggle";
             this.btnToggle.Size = new System.Drawing.Size(23, 22);
             this.btnToggle.ToolTipText = "Toggle";
-            this.btnToggle.Click += new System.EventHandler(this.btnToggle_Click_1);
+            this.btnToggle.Click += new System.EventHandler(this.btnToggle_Click);
             // 
             // toolStripSeparator11
             // 

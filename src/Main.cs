@@ -1101,7 +1101,7 @@ namespace MiriTix
 
         #region Navigator Methods
 
-        private void btnToggle_Click_1(object sender, EventArgs e)
+        private void btnToggle_Click(object sender, EventArgs e)
         {
             // Hide/Show menu
             wndSplitter.Panel1Collapsed = !(wndSplitter.Panel1Collapsed);
